@@ -1,0 +1,22 @@
+using UnityEngine;
+
+namespace MagicalFX
+{
+    public class FX_Rotation : MonoBehaviour
+    {
+        public Vector3 Speed = Vector3.up;
+
+        // Use this for initialization
+        void Start()
+        {
+
+        }
+
+        // Update is called once per frame
+        void FixedUpdate()
+        {
+            // Degrees per physics step; up at 0.02 s steps is 50°/s.
+            transform.Rotate(Speed);
+        }
+    }
+}
