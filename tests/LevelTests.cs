@@ -122,6 +122,9 @@ public class LevelTests : SceneTest
 		Assert.False (story.StoryPannel.activeSelf);
 	}
 
+	/// <summary>Wheel and accelerometer flags after each press: wheel, accelerometer, neither, wheel again.</summary>
+	static readonly bool[][] Modes = { new[] { true, false }, new[] { false, true }, new[] { false, false }, new[] { true, false } };
+
 	static void AssertMode (RCCCarControllerV2 car, bool wheel, bool accelerometer)
 	{
 		Assert.Equal (wheel, car.steeringWheelControl);
@@ -132,12 +135,11 @@ public class LevelTests : SceneTest
 	public void SteeringModeCyclesOnEveryLifterAndWraps ()
 	{
 		Control control = Add<Control> ();
-		bool[][] modes = { new[] { true, false }, new[] { false, true }, new[] { false, false }, new[] { true, false } };
 		GameObject[] buttons = { control.Till1, control.Keys1, control.Steering1, control.Till1 };
 		for (int press = 0; press < 4; press++) {
 			control.ShowControl ();
 			for (int i = 1; i <= 10; i++)
-				AssertMode (Field (control, "Lifter" + i).GetComponent<RCCCarControllerV2> (), modes [press] [0], modes [press] [1]);
+				AssertMode (Field (control, "Lifter" + i).GetComponent<RCCCarControllerV2> (), Modes [press] [0], Modes [press] [1]);
 			foreach (GameObject button in new[] { control.Steering1, control.Till1, control.Keys1 })
 				Assert.Equal (button == buttons [press], button.activeSelf);
 		}
@@ -149,12 +151,11 @@ public class LevelTests : SceneTest
 		ControlCode code = Add<ControlCode> ();
 		controlScript script = Add<controlScript> ();
 		RCCCarControllerV2 car = code.Lifter.GetComponent<RCCCarControllerV2> (), car1 = script.Lifter1.GetComponent<RCCCarControllerV2> ();
-		bool[][] modes = { new[] { true, false }, new[] { false, true }, new[] { false, false }, new[] { true, false } };
 		for (int press = 0; press < 4; press++) {
 			code.ShowControl ();
 			script.ShowControl ();
-			AssertMode (car, modes [press] [0], modes [press] [1]);
-			AssertMode (car1, modes [press] [0], modes [press] [1]);
+			AssertMode (car, Modes [press] [0], Modes [press] [1]);
+			AssertMode (car1, Modes [press] [0], Modes [press] [1]);
 			Assert.Equal (press == 2, code.Steering1.activeSelf);
 			Assert.Equal (press == 1, script.Keys1.activeSelf);
 		}

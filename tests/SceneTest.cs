@@ -36,7 +36,7 @@ public abstract class SceneTest : IDisposable
 
 	protected int Count (string line)
 	{
-		return Regex.Matches (console.ToString (), Regex.Escape (line)).Count;
+		return Regex.Matches (Output, Regex.Escape (line)).Count;
 	}
 
 	protected static void Run (float seconds)

@@ -68,7 +68,7 @@ namespace UnityEngine
 			foreach (var pending in invokes.Where (i => i.due <= time + Slack).OrderBy (i => i.due).ToList ()) {
 				invokes.Remove (pending);
 				if (pending.owner)
-					Call (pending.owner, pending.owner.GetType ().GetMethod (pending.method, Flags), null);
+					Call (pending.owner, pending.method);
 			}
 			foreach (var pending in routines.Where (r => r.frame <= frame).ToList ()) {
 				routines.Remove (pending);
