@@ -61,8 +61,12 @@ public class CurvyTests : SceneTest
 		Assert.Equal (5, absolute.From);
 		Assert.Equal (100, absolute.To);
 		Assert.Equal (95, absolute.Length);
-		CurvyRange unbounded = CurvyRange.Absolute (2, 5);
-		Assert.Equal (2, unbounded.To);
+		CurvyRange unbounded = CurvyRange.Absolute (5, 60);
+		Assert.Equal (5, unbounded.From);
+		Assert.Equal (60, unbounded.To);
+		unbounded.Validate (40);
+		Assert.Equal (5, unbounded.From);
+		Assert.Equal (40, unbounded.To);
 	}
 
 	[Fact]

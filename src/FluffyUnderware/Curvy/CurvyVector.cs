@@ -284,7 +284,6 @@ namespace FluffyUnderware.Curvy
 		public static CurvyRange Absolute(float from, float to)
 		{
 			CurvyRange result = new CurvyRange(CurvyRange.RangeMode.Absolute, from, to);
-			result.Validate();
 			return result;
 		}
 
