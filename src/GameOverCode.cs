@@ -15,7 +15,7 @@ public class GameOverCode : MonoBehaviour {
 
 	}
 
-	void update()
+	void Update()
 	{
 		truck.gameObject.GetComponent<AudioSource>().enabled = false;
 	}

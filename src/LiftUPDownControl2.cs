@@ -18,17 +18,19 @@ public class LiftUPDownControl2 : MonoBehaviour {
 	public GameObject Lift9;
 	public GameObject Lift10;
 	/// <summary>
-	/// Only Lift's audio is switched off here; Lift2 to Lift10 keep playing once enabled.
+	/// Every lift's audio is switched off here, as Update switches every lift's audio on.
 	/// </summary>
 	public void UP () {
-		Lift.GetComponent<AudioSource> ().enabled = false;
+		foreach (GameObject lift in new[] { Lift, Lift2, Lift3, Lift4, Lift5, Lift6, Lift7, Lift8, Lift9, Lift10 })
+			lift.GetComponent<AudioSource> ().enabled = false;
 		LU = false;
 	}
 	public void UPOFF () {
 		LU = true;
 	}
 	public void DOWN () {
-		Lift.GetComponent<AudioSource> ().enabled = false;
+		foreach (GameObject lift in new[] { Lift, Lift2, Lift3, Lift4, Lift5, Lift6, Lift7, Lift8, Lift9, Lift10 })
+			lift.GetComponent<AudioSource> ().enabled = false;
 		LD = false;
 	}
 	public void DOWNOFF () {

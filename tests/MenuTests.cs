@@ -216,7 +216,7 @@ public class ShareTests : SceneTest
 		Assert.Equal (new byte[] { 137, 80, 78, 71, 13, 10, 26, 10, 0, 0, 0, 13, 73, 72, 68, 82, 0, 0, 5, 0, 0, 0, 3, 32 }, png [..24]);
 		Assert.Equal (1, Count ("putExtra(EXTRA_STREAM, android.net.Uri.parse)"));
 		Assert.Equal (1, Count ("putExtra(EXTRA_TEXT, my lifter)"));
-		Assert.Equal (1, Count ("setType(image/jpeg)"));
+		Assert.Equal (1, Count ("setType(image/png)"));
 		Assert.Equal (1, Count ("currentActivity.startActivity(android.content.Intent)"));
 		Assert.True (sharer.buttonShare.enabled);
 		Assert.Equal (1, sharer.Buttons [0].GetComponent<UnityEngine.UI.Image> ().color.a);

@@ -209,6 +209,7 @@ public class PlayTests : SceneTest
 		LoadingAnim.leveltoload = 3;
 		GameOverCode over = Add<GameOverCode> ();
 		Run (0.02f);
+		Assert.False (over.truck.GetComponent<AudioSource> ().enabled);
 		over.Restart ();
 		Assert.Equal (1, Count ("ad: AdMob.removeNativeBanner(GAMEOVERBANNER)"));
 		Assert.False (over.GameOvers.activeSelf);
