@@ -102,8 +102,8 @@ public class GameTime2 : MonoBehaviour {
 	string formateTime()
 	{
 		// For example, 75 gives "01:15".
-		int hours = Seconds / 60;
-		int minutes = Seconds % 60;
-		return hours.ToString("D2") + ":" + minutes.ToString("D2");
+		int minutes = Seconds / 60;
+		int seconds = Seconds % 60;
+		return minutes.ToString("D2") + ":" + seconds.ToString("D2");
 	}
 }
