@@ -50,7 +50,7 @@ public class LevelCompleteE1 : MonoBehaviour {
 			TimePannel.SetActive(false);
 			GameTime.SetActive(false);
 			Pause.SetActive(false);
-			Lifter.GetComponent<RCCCarControllerV2> ().enabled = !true;
+			Lifter.GetComponent<RCCCarControllerV2> ().enabled = false;
 			Lifter.GetComponent<Rigidbody> ().isKinematic = true;
 			Invoke ("t1", 2);
 			

@@ -13,10 +13,10 @@ namespace MagicalFX
         {
             if (Skill != null)
             {
-                FX_SpawnDirection fXSpawnDirection = Skill.GetComponent<FX_SpawnDirection>();
+                FX_SpawnDirection spawnDirection = Skill.GetComponent<FX_SpawnDirection>();
                 // Number 15 gives -(int)7.5 = -7, shifting the spawn seven units to the left.
-                if (fXSpawnDirection)
-                    Offset = -(int)(fXSpawnDirection.Number / 2f);
+                if (spawnDirection)
+                    Offset = -(int)(spawnDirection.Number / 2f);
             }
 
             Raising();
