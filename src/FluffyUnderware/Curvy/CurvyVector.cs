@@ -10,12 +10,12 @@ namespace FluffyUnderware.Curvy
 	[Serializable]
 	public class CurvyVectorRelative
 	{
-		[SerializeField]
-		internal float m_Position=0;
 		/// <summary>
 		/// Holds 0 to 1 in relative mode. In CurvyVector it can hold a distance from 0 to
 		/// MaxDistance.
 		/// </summary>
+		[SerializeField]
+		internal float m_Position=0;
 		[SerializeField]
 		internal int m_Direction=1;
 		
@@ -283,8 +283,7 @@ namespace FluffyUnderware.Curvy
 		/// <returns></returns>
 		public static CurvyRange Absolute(float from, float to)
 		{
-			CurvyRange result = new CurvyRange(CurvyRange.RangeMode.Absolute, from, to);
-			return result;
+			return new CurvyRange(CurvyRange.RangeMode.Absolute, from, to);
 		}
 
 		/// <summary>
